@@ -50,9 +50,9 @@ namespace irisMemory
 			m_byRight	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
 
 			// Lock Iris Databases
-			lock( m_byLeft )
+			lock( m_byRight )
 			{
-				lock( m_byRight )
+				lock( m_byLeft )
 				{	
 					for( int i = 0; i < ds.Tables[0].Rows.Count; i++ )
 					{
@@ -105,7 +105,7 @@ namespace irisMemory
 				a = (index / 6) - 1; // if the modulus is 0, make sure to go back a record
 
 			// Out-of-range rows give an empty string instead of a lookup.
-			if( a > (m_htblUsers.Count + 1) || a < 0 )
+			if( a >= m_htblUsers.Count || a < 0 )
 				return "";
 			else
 				return m_htblUsers[a].ToString();
