@@ -20,12 +20,16 @@ namespace irisMemory
 		Hashtable	m_htblUsers = null;
 
 		/// <summary>
-		/// Static, so every instance shares one template buffer and a later CreateList replaces it
-		/// for all of them.
+		/// Each instance keeps its own template buffers, sized by its own count.
 		/// </summary>
-		static byte[]	m_byLeft = null;
-		static byte[]	m_byRight = null;
+		byte[]	m_byLeft = null;
+		byte[]	m_byRight = null;
 		int			m_IrisCodeCount = 0;
+		/// <summary>
+		/// Held while CreateList replaces the count, users and buffers and while they are read, so
+		/// no reader sees a list that is only partly loaded.
+		/// </summary>
+		object		m_Lock = new object();
 		IAiCamIrisLib.iCamIrisClass m_iCamIrisLib = new IAiCamIrisLib.iCamIrisClass();
 		#endregion Members
 
@@ -41,51 +45,54 @@ namespace irisMemory
 		///<param name="ds">Dataset of Database</param>
 		public void CreateList(DataSet ds)
 		{
-			m_IrisCodeCount = ds.Tables[0].Rows.Count;
-
-			m_htblUsers	= new Hashtable();
-			// Three templates per person at 1024 bytes each; e.g. 10 people take 30720 bytes per
-			// eye.
-			m_byLeft	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
-			m_byRight	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
-
-			// Lock Iris Databases
-			lock( m_byRight )
+			lock( m_Lock )
 			{
-				lock( m_byLeft )
-				{	
-					for( int i = 0; i < ds.Tables[0].Rows.Count; i++ )
-					{
-						object obLeft1	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE1"];
-						object obRight1	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE1"];
-						object obLeft2	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE2"];
-						object obRight2	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE2"];
-						object obLeft3	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE3"];
-						object obRight3	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE3"];
+				m_IrisCodeCount = ds.Tables[0].Rows.Count;
 
-						string strGuId	= ds.Tables[0].Rows[i]["PERSON_ID"].ToString();
+				m_htblUsers	= new Hashtable();
+				// Three templates per person at 1024 bytes each; e.g. 10 people take 30720 bytes per
+				// eye.
+				m_byLeft	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
+				m_byRight	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
 
-						// Hashtable.Add throws on a duplicate key; keys are row positions, so they
-						// are unique within one call.
-						m_htblUsers.Add( i, strGuId );
+				// Lock Iris Databases
+				lock( m_byRight )
+				{
+					lock( m_byLeft )
+					{	
+						for( int i = 0; i < ds.Tables[0].Rows.Count; i++ )
+						{
+							object obLeft1	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE1"];
+							object obRight1	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE1"];
+							object obLeft2	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE2"];
+							object obRight2	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE2"];
+							object obLeft3	= ds.Tables[0].Rows[i]["LEFT_IRIS_CODE3"];
+							object obRight3	= ds.Tables[0].Rows[i]["RIGHT_IRIS_CODE3"];
 
-						// store left eye's iris codes
-						if ( System.DBNull.Value != obLeft1 )
-								System.Array.Copy( (byte[])obLeft1, 0, m_byLeft, i * 3 * 1024, 1024 );
-						// Missing templates leave their 1024-byte slot zeroed; each present array
-						// must hold at least 1024 bytes or Array.Copy throws.
-						if ( System.DBNull.Value != obLeft2 )
-								System.Array.Copy( (byte[])obLeft2, 0, m_byLeft, (i * 3 + 1) * 1024, 1024 );
-						if ( System.DBNull.Value != obLeft3 )
-								System.Array.Copy( (byte[])obLeft3, 0, m_byLeft, (i * 3 + 2) * 1024, 1024 );
+							string strGuId	= ds.Tables[0].Rows[i]["PERSON_ID"].ToString();
 
-						// store right eye's iris codes
-						if ( System.DBNull.Value != obRight1 )
-								System.Array.Copy( (byte[])obRight1, 0, m_byRight, i * 3 * 1024, 1024 );
-						if ( System.DBNull.Value != obRight2 )
-								System.Array.Copy( (byte[])obRight2, 0, m_byRight, (i * 3 + 1) * 1024, 1024 );
-						if ( System.DBNull.Value != obRight3 )
-								System.Array.Copy( (byte[])obRight3, 0, m_byRight, (i * 3 + 2) * 1024, 1024 );
+							// Hashtable.Add throws on a duplicate key; keys are row positions, so they
+							// are unique within one call.
+							m_htblUsers.Add( i, strGuId );
+
+							// store left eye's iris codes
+							if ( System.DBNull.Value != obLeft1 )
+									System.Array.Copy( (byte[])obLeft1, 0, m_byLeft, i * 3 * 1024, 1024 );
+							// Missing templates leave their 1024-byte slot zeroed; each present array
+							// must hold at least 1024 bytes or Array.Copy throws.
+							if ( System.DBNull.Value != obLeft2 )
+									System.Array.Copy( (byte[])obLeft2, 0, m_byLeft, (i * 3 + 1) * 1024, 1024 );
+							if ( System.DBNull.Value != obLeft3 )
+									System.Array.Copy( (byte[])obLeft3, 0, m_byLeft, (i * 3 + 2) * 1024, 1024 );
+
+							// store right eye's iris codes
+							if ( System.DBNull.Value != obRight1 )
+									System.Array.Copy( (byte[])obRight1, 0, m_byRight, i * 3 * 1024, 1024 );
+							if ( System.DBNull.Value != obRight2 )
+									System.Array.Copy( (byte[])obRight2, 0, m_byRight, (i * 3 + 1) * 1024, 1024 );
+							if ( System.DBNull.Value != obRight3 )
+									System.Array.Copy( (byte[])obRight3, 0, m_byRight, (i * 3 + 2) * 1024, 1024 );
+						}
 					}
 				}
 			}
@@ -105,10 +112,13 @@ namespace irisMemory
 				a = (index / 6) - 1; // if the modulus is 0, make sure to go back a record
 
 			// Out-of-range rows give an empty string instead of a lookup.
-			if( a >= m_htblUsers.Count || a < 0 )
-				return "";
-			else
-				return m_htblUsers[a].ToString();
+			lock( m_Lock )
+			{
+				if( a >= m_htblUsers.Count || a < 0 )
+					return "";
+				else
+					return m_htblUsers[a].ToString();
+			}
 		}
 
 		/// <summary>
@@ -135,8 +145,9 @@ namespace irisMemory
 
 			if( nErrorCode == 0 )
 			{
-				// The right lock is taken before the left, the same order CreateList uses, so the
+				// m_Lock, then the right lock, then the left, the same order CreateList uses, so the
 				// two cannot deadlock each other.
+				lock( m_Lock )
 				lock( m_byRight )
 				{
 					// The count passed is twice the number of stored templates, matching
@@ -178,7 +189,7 @@ namespace irisMemory
 		/// <returns>0 == "No Match", i.e. 0 iris code matcchs to given iris list</returns>
 		public int MatchLeftEye( byte[] byImage, out float fHammingDistance)
 		{
-			// Left buffer only; unlike MatchOneEye it takes no lock on the buffer.
+			// Left buffer only; it takes m_Lock but, unlike MatchOneEye, no lock on the buffer.
 			int nErrorCode;
 			object struct_IRIS_CODE = null;
 			int nIndex = 0;
@@ -190,11 +201,14 @@ namespace irisMemory
 
 			if( nErrorCode == 0 )
 			{
-				nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex,  ((byte[])struct_IRIS_CODE), m_byLeft, m_IrisCodeCount * 3 * 2);
-				if ( (nErrorCode == 0) && ( nIndex != 0) )
+				lock( m_Lock )
 				{
-					m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
-					return nIndex;
+					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex,  ((byte[])struct_IRIS_CODE), m_byLeft, m_IrisCodeCount * 3 * 2);
+					if ( (nErrorCode == 0) && ( nIndex != 0) )
+					{
+						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						return nIndex;
+					}
 				}
 			}
 
@@ -209,7 +223,7 @@ namespace irisMemory
 		/// <returns>0 == "No Match", i.e. 0 iris code matcchs to given iris list</returns>
 		public int MatchRightEye( byte[] byImage, out float fHammingDistance)
 		{
-			// Right buffer only, with no lock on the buffer.
+			// Right buffer only, under m_Lock but with no lock on the buffer.
 			int nErrorCode;
 			object struct_IRIS_CODE = null;
 			int nIndex = 0;
@@ -221,11 +235,14 @@ namespace irisMemory
 
 			if( nErrorCode == 0 )
 			{
-				nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE), m_byRight, m_IrisCodeCount * 3 * 2);						
-				if ( (nErrorCode == 0) && ( nIndex != 0) )
+				lock( m_Lock )
 				{
-					m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
-					return nIndex;
+					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE), m_byRight, m_IrisCodeCount * 3 * 2);						
+					if ( (nErrorCode == 0) && ( nIndex != 0) )
+					{
+						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						return nIndex;
+					}
 				}
 			}
 
@@ -240,8 +257,8 @@ namespace irisMemory
 		/// <returns>0 == "No Match", i.e. 0 iris code matcchs to given iris list</returns>
 		public int MatchEitherEye( byte[] byImage, out float fHammingDistance)
 		{
-			// Right buffer first and then left, without locks, and without reporting which eye
-			// matched.
+			// Right buffer first and then left, under m_Lock but without buffer locks, and without
+			// reporting which eye matched.
 			int nErrorCode;
 			object struct_IRIS_CODE = null;
 			int nIndex = 0;
@@ -253,22 +270,25 @@ namespace irisMemory
 
 			if ( nErrorCode == 0 )
 			{
-				nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex,((byte[])struct_IRIS_CODE), m_byRight, m_IrisCodeCount * 3 * 2 );
+				lock( m_Lock )
+				{
+					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex,((byte[])struct_IRIS_CODE), m_byRight, m_IrisCodeCount * 3 * 2 );
 			
 
-				if ( (nErrorCode == 0) && ( nIndex > 0 ) )
-				{
-					m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
-					return nIndex;
-				}
+					if ( (nErrorCode == 0) && ( nIndex > 0 ) )
+					{
+						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						return nIndex;
+					}
 
 
-				nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE),  m_byLeft, m_IrisCodeCount * 3 * 2  );
+					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE),  m_byLeft, m_IrisCodeCount * 3 * 2  );
 
-				if ( (nErrorCode == 0) && ( nIndex > 0 ) )
-				{
-					m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
-					return nIndex;
+					if ( (nErrorCode == 0) && ( nIndex > 0 ) )
+					{
+						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						return nIndex;
+					}
 				}
 			}
 

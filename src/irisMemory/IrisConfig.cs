@@ -234,15 +234,23 @@ namespace irisMemory
         /// <returns></returns>
         public static IrisConfig GetInstance()
         {
-            // The instance is created on the first call only. Every later call returns that same
-            // object, so all state in it is shared for the life of the process.
-            if (_irisConfig == null)
-                _irisConfig = new IrisConfig();
+            // The instance is created on the first call only, under a lock so that threads making
+            // that call together still get one object. Every later call returns that same object,
+            // so all state in it is shared for the life of the process.
+            lock (_lock)
+            {
+                if (_irisConfig == null)
+                    _irisConfig = new IrisConfig();
+            }
             return _irisConfig;
         }
         /// <summary>
         /// 定义_irisConfig为一静态变量
         /// </summary>
         private static IrisConfig _irisConfig;
+        /// <summary>
+        /// Guards the first creation of _irisConfig.
+        /// </summary>
+        private static readonly object _lock = new object();
     }
 }

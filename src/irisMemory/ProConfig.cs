@@ -45,15 +45,22 @@ namespace irisMemory
         /// <returns></returns>
         public static ProConfig GetInstance()
         {
-            // As in IrisConfig, the instance is created once on the first call and then shared by
-            // every caller.
-            if (_proConfig == null)
-                _proConfig = new ProConfig();
+            // As in IrisConfig, the instance is created once, under a lock, on the first call and
+            // then shared by every caller.
+            lock (_lock)
+            {
+                if (_proConfig == null)
+                    _proConfig = new ProConfig();
+            }
             return _proConfig;
         }
         /// <summary>
         /// 定义_proConfig为一静态变量
         /// </summary>
         private static ProConfig _proConfig;
+        /// <summary>
+        /// Guards the first creation of _proConfig.
+        /// </summary>
+        private static readonly object _lock = new object();
     }
 }

@@ -5,10 +5,6 @@ using Xunit;
 
 namespace irisMemory.Tests
 {
-    /// <summary>
-    /// IrisCodeListMgr keeps its templates in static buffers, so these tests stay in one class
-    /// and never run side by side.
-    /// </summary>
     public class IrisCodeListMgrTests
     {
         static readonly string[] CodeColumns = { "LEFT_IRIS_CODE1", "LEFT_IRIS_CODE2", "LEFT_IRIS_CODE3", "RIGHT_IRIS_CODE1", "RIGHT_IRIS_CODE2", "RIGHT_IRIS_CODE3" };
