@@ -62,11 +62,7 @@ namespace irisRefactor.IrisCamera
         public static int FORMAT_GSC_IS_DES = 3;
         public static int FORMAT_GSC_IS_DES3 = 4;
 
-        /// <summary>
-        /// Unlike its neighbours this value is written as a decimal literal; the added term cancels
-        /// to zero, so the constant is the same signed 32-bit value as 0x84000010.
-        /// </summary>
-        public const int IC_SDKERR_FAKE_EYE = (int)(-2080374768 - (0x100000000 - 0x100000000)); // -2080374768
+        public const int IC_SDKERR_FAKE_EYE = (int)(0x84000010 - 0x100000000); // (int)0x84000010 -2080374768
         /// <summary>
         /// The SDK reports HRESULT-style unsigned codes, but the COM interop returns int, so each
         /// code has 2^32 subtracted to give the signed value, e.g. 0x84000009 becomes -2080374775.
@@ -88,17 +84,13 @@ namespace irisRefactor.IrisCamera
         public const int IC_ERROR_ICAM_RETURN = -1000007;
 
 
-        public const int IC_SDKERR_NONE = (int)(0x00000000); // (int)0x00000000            0
+        public const int IC_SDKERR_NONE = 0x00000000; // (int)0x00000000            0
 
         public const int IC_IRIS_BAD_IMAGE = (int)(0x80010003 - 0x100000000);
 
-        public const int IAIRIS_ERROR_NONE = (int)(0x00000000); // (int)(0x00000000);
+        public const int IAIRIS_ERROR_NONE = 0x00000000; // (int)(0x00000000);
         public const int IAIRIS_ERROR_OPEN = (int)(0x80010001 - 0x100000000); // (int)(0x80010001);
-        /// <summary>
-        /// Written as a decimal literal; it is the signed form of 0x80010002, sitting between OPEN
-        /// and BAD_IMAGE in the same series.
-        /// </summary>
-        public const int IAIRIS_ERROR_PARAMETER = (int)-2147418110;
+        public const int IAIRIS_ERROR_PARAMETER = (int)(0x80010002 - 0x100000000); // (int)(0x80010002);
         /// <summary>
         /// Alias of IC_IRIS_BAD_IMAGE, so both names compare equal to one returned code.
         /// </summary>
