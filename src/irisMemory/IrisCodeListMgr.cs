@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using irisRefactor.IrisCamera;
 
 namespace irisMemory
 {
@@ -52,8 +53,8 @@ namespace irisMemory
 				m_htblUsers	= new Hashtable();
 				// Three templates per person at 1024 bytes each; e.g. 10 people take 30720 bytes per
 				// eye.
-				m_byLeft	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
-				m_byRight	= new byte[ 512 * 2 * m_IrisCodeCount * 3 ];
+				m_byLeft	= new byte[ Constants.IRISCODE_SIZE * 2 * m_IrisCodeCount * 3 ];
+				m_byRight	= new byte[ Constants.IRISCODE_SIZE * 2 * m_IrisCodeCount * 3 ];
 
 				// Lock Iris Databases
 				lock( m_byRight )
@@ -156,9 +157,8 @@ namespace irisMemory
 				
 					if ( (nErrorCode == 0) && ( nIndex > 0 ) )
 					{
-						// 200 is the same value as RECOGNITION_HD and reads back the Hamming
-						// distance of the match just made.
-						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						// RECOGNITION_HD reads back the Hamming distance of the match just made.
+						m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 						LeftRight = 2;
 						return nIndex;
 					}
@@ -170,7 +170,7 @@ namespace irisMemory
 						nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE),  m_byLeft, m_IrisCodeCount * 3 * 2 );
 						if ( (nErrorCode == 0) && ( nIndex > 0 ) )
 						{
-							m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+							m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 							LeftRight = 1;
 							return nIndex;
 						}
@@ -206,7 +206,7 @@ namespace irisMemory
 					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex,  ((byte[])struct_IRIS_CODE), m_byLeft, m_IrisCodeCount * 3 * 2);
 					if ( (nErrorCode == 0) && ( nIndex != 0) )
 					{
-						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 						return nIndex;
 					}
 				}
@@ -240,7 +240,7 @@ namespace irisMemory
 					nErrorCode = m_iCamIrisLib.MatchByLongIrisCode( ref nIndex, ((byte[])struct_IRIS_CODE), m_byRight, m_IrisCodeCount * 3 * 2);						
 					if ( (nErrorCode == 0) && ( nIndex != 0) )
 					{
-						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 						return nIndex;
 					}
 				}
@@ -277,7 +277,7 @@ namespace irisMemory
 
 					if ( (nErrorCode == 0) && ( nIndex > 0 ) )
 					{
-						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 						return nIndex;
 					}
 
@@ -286,7 +286,7 @@ namespace irisMemory
 
 					if ( (nErrorCode == 0) && ( nIndex > 0 ) )
 					{
-						m_iCamIrisLib.GetInformation( 200, ref fHammingDistance );
+						m_iCamIrisLib.GetInformation( Constants.RECOGNITION_HD, ref fHammingDistance );
 						return nIndex;
 					}
 				}
