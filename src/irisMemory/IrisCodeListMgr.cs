@@ -106,19 +106,19 @@ namespace irisMemory
 		/// </summary>
 		public string GetUserForIndex( int index )
 		{
-			int a;
+			int nRow;
 			if( (index % 6) != 0 )
-				a = index / 6; // every six entries is a new person
+				nRow = index / 6; // every six entries is a new person
 			else
-				a = (index / 6) - 1; // if the modulus is 0, make sure to go back a record
+				nRow = (index / 6) - 1; // if the modulus is 0, make sure to go back a record
 
 			// Out-of-range rows give an empty string instead of a lookup.
 			lock( m_Lock )
 			{
-				if( a >= m_htblUsers.Count || a < 0 )
+				if( nRow >= m_htblUsers.Count || nRow < 0 )
 					return "";
 				else
-					return m_htblUsers[a].ToString();
+					return m_htblUsers[nRow].ToString();
 			}
 		}
 
